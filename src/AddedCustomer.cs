@@ -164,33 +164,4 @@ public abstract class AddedCustomer : NPC
 
 // 30 classes, one per roster slot, so there is always room for a Mod Settings count up to 30
 // (slots at or beyond the configured count are dropped from S1API's scan, see AddNpcsCore.DerivedPost).
-public sealed class AddedCustomer00 : AddedCustomer { protected override int Index => 0; }
-public sealed class AddedCustomer01 : AddedCustomer { protected override int Index => 1; }
-public sealed class AddedCustomer02 : AddedCustomer { protected override int Index => 2; }
-public sealed class AddedCustomer03 : AddedCustomer { protected override int Index => 3; }
-public sealed class AddedCustomer04 : AddedCustomer { protected override int Index => 4; }
-public sealed class AddedCustomer05 : AddedCustomer { protected override int Index => 5; }
-public sealed class AddedCustomer06 : AddedCustomer { protected override int Index => 6; }
-public sealed class AddedCustomer07 : AddedCustomer { protected override int Index => 7; }
-public sealed class AddedCustomer08 : AddedCustomer { protected override int Index => 8; }
-public sealed class AddedCustomer09 : AddedCustomer { protected override int Index => 9; }
-public sealed class AddedCustomer10 : AddedCustomer { protected override int Index => 10; }
-public sealed class AddedCustomer11 : AddedCustomer { protected override int Index => 11; }
-public sealed class AddedCustomer12 : AddedCustomer { protected override int Index => 12; }
-public sealed class AddedCustomer13 : AddedCustomer { protected override int Index => 13; }
-public sealed class AddedCustomer14 : AddedCustomer { protected override int Index => 14; }
-public sealed class AddedCustomer15 : AddedCustomer { protected override int Index => 15; }
-public sealed class AddedCustomer16 : AddedCustomer { protected override int Index => 16; }
-public sealed class AddedCustomer17 : AddedCustomer { protected override int Index => 17; }
-public sealed class AddedCustomer18 : AddedCustomer { protected override int Index => 18; }
-public sealed class AddedCustomer19 : AddedCustomer { protected override int Index => 19; }
-public sealed class AddedCustomer20 : AddedCustomer { protected override int Index => 20; }
-public sealed class AddedCustomer21 : AddedCustomer { protected override int Index => 21; }
-public sealed class AddedCustomer22 : AddedCustomer { protected override int Index => 22; }
-public sealed class AddedCustomer23 : AddedCustomer { protected override int Index => 23; }
-public sealed class AddedCustomer24 : AddedCustomer { protected override int Index => 24; }
-public sealed class AddedCustomer25 : AddedCustomer { protected override int Index => 25; }
-public sealed class AddedCustomer26 : AddedCustomer { protected override int Index => 26; }
-public sealed class AddedCustomer27 : AddedCustomer { protected override int Index => 27; }
-public sealed class AddedCustomer28 : AddedCustomer { protected override int Index => 28; }
-public sealed class AddedCustomer29 : AddedCustomer { protected override int Index => 29; }
+// They stand in AddedCustomer00.cs to AddedCustomer29.cs.
