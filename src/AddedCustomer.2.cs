@@ -124,9 +124,9 @@ public abstract class AddedCustomer : NPC
         // Base setup runs first, before the avatar and schedule are touched.
         base.OnCreated();
         // Each step is tried on its own, so a failed build doesn't stop the schedule being
-        // enabled.
-        try { Appearance.Build(); } catch { }
-        try { Schedule.Enable(); } catch { }
+        // enabled; either error is logged as a warning.
+        try { Appearance.Build(); } catch (System.Exception e) { AddNpcsCore.Log?.Warning("Add NPCs: avatar of " + Roster.All[Index].P.Id + " (" + e.Message + ")."); }
+        try { Schedule.Enable(); } catch (System.Exception e) { AddNpcsCore.Log?.Warning("Add NPCs: schedule of " + Roster.All[Index].P.Id + " (" + e.Message + ")."); }
         // Their deal spot is bound later by DealSpots, once the map has its delivery locations.
     }
 

@@ -124,10 +124,10 @@ public abstract class AddedCustomer : NPC
 	protected override void OnCreated()
 	{
 		// The base runs first; each later step has its own try so a failure building the avatar
-		// still lets the schedule be enabled, and both errors are dropped silently.
+		// still lets the schedule be enabled; either error is logged as a warning.
 		base.OnCreated();
-		try { Appearance.Build(); } catch { }
-		try { Schedule.Enable(); }  catch { }
+		try { Appearance.Build(); } catch (Exception e) { AddNpcsCore.Log?.Warning($"Add NPCs: avatar of {Roster.All[Index].P.Id} ({e.Message})."); }
+		try { Schedule.Enable(); }  catch (Exception e) { AddNpcsCore.Log?.Warning($"Add NPCs: schedule of {Roster.All[Index].P.Id} ({e.Message})."); }
 	}
 
 	/// <summary>Applies the person's look (body, face, clothing and hair) to the avatar defaults.</summary>

@@ -85,11 +85,14 @@ internal static class DealerFix
 		for (var i = _waiting.Count - 1; i >= 0; i--)
 		{
 			var (c, k) = _waiting[i];
+			// Cleared once the entry is removed below, so the catch never removes a second one.
+			var held = true;
 			try
 			{
 				if (c == null || k == null) { _waiting.RemoveAt(i); continue; }
 				if (!Ready(c)) continue;
 				_waiting.RemoveAt(i);
+				held = false;
 				// The repeated call passes through BeforeAssign again, which now sees the customer
 				// ready and lets the game's method run; contracts in any other state are dropped
 				// without being assigned.
@@ -98,7 +101,7 @@ internal static class DealerFix
 			}
 			catch (Exception e)
 			{
-				_waiting.RemoveAt(i);
+				if (held) _waiting.RemoveAt(i);
 				AddNpcsCore.Log?.Warning($"Add NPCs: deal hand-over ({e.Message}).");
 			}
 		}

@@ -82,6 +82,7 @@ public sealed class AddNpcsCore : MelonMod
     public override void OnUpdate()
     {
         DealSpots.Update();
+        DealerFix.Update();
     }
 }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using HarmonyLib;
 using Il2CppScheduleOne.Economy;
 using Il2CppScheduleOne.NPCs;
 using Il2CppScheduleOne.Quests;
@@ -51,6 +53,36 @@ public class DealerFixTests
 		vanilla.NPC.ID = "kyle_cooley";
 		vanilla.AssignContract(deal);
 		Assert.Same(deal, vanilla.CurrentContract);
+	}
+
+	private static Contract _broken;
+	private static void Throw(Contract contract)
+	{
+		if (contract == _broken) throw new InvalidOperationException("contract gone");
+	}
+
+	[Fact]
+	public void HandOverThatThrowsIsDroppedAndTheOtherHeldDealStillGoesThrough()
+	{
+		var mod = Host.Play("10");
+		var a = Host.Customer("an_rafael");
+		var b = Host.Customer("an_theo");
+		var deal = new Contract { State = EQuestState.Active };
+		_broken = new Contract { State = EQuestState.Active };
+		a.AssignContract(deal);
+		b.AssignContract(_broken);
+		MakeReady(a);
+		MakeReady(b);
+
+		var h = new Harmony("tests.throw");
+		h.Patch(AccessTools.Method(typeof(Customer), "AssignContract"), prefix: new HarmonyMethod(typeof(DealerFixTests), nameof(Throw)));
+		try { Host.Frame(mod, 0f); }
+		finally { h.UnpatchAll("tests.throw"); }
+		Assert.Same(deal, a.CurrentContract);
+		Assert.Contains("Add NPCs: deal hand-over (contract gone).", Host.Log.ToString());
+
+		Host.Frame(mod, 2f);
+		Assert.Null(b.CurrentContract);
 	}
 
 	[Fact]
