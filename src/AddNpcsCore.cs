@@ -17,14 +17,14 @@ public sealed class AddNpcsCore : MelonMod
 {
 	private static MelonPreferences_Entry<int> _count;
 	internal static MelonLogger.Instance Log;
-	private static bool Filter;
+	private static bool ScanMissing;
 
 	/// <summary>How many new customers to actually use (Mod Settings, applies after a restart).
 	/// High amounts spread across every neighbourhood.</summary>
 	internal static int Count => Math.Clamp(_count?.Value ?? 10, 0, 30);
 
 	// When 0 or more, overrides Count as the number of customer classes kept in the scan.
-	private static int Skip = -1;
+	private static int KeepOverride = -1;
 
 	public override void OnInitializeMelon()
 	{
@@ -55,8 +55,8 @@ public sealed class AddNpcsCore : MelonMod
 			{
 				// A newer S1API changed its internals: fail safe (load all), but say so loudly.
 				Log.Error("Add NPCs: this S1API version isn't supported (no NPC scan found), so every added customer loads.");
-				Filter = true;
-				Skip = 0;
+				ScanMissing = true;
+				KeepOverride = 0;
 			}
 			else HarmonyInstance.Patch(scan, postfix: new HarmonyMethod(typeof(AddNpcsCore), nameof(DerivedPost)));
 
@@ -73,13 +73,12 @@ public sealed class AddNpcsCore : MelonMod
 		// Acts only on the list built for this assembly, leaving other assemblies' scans
 		// untouched.
 		if (derivedClasses == null || assembly != typeof(AddNpcsCore).Assembly) return;
-		var keep = Skip >= 0 ? Skip : Count;
-		var mine = typeof(AddNpcsCore).Assembly;
+		var keep = KeepOverride >= 0 ? KeepOverride : Count;
 		// Class names are "AddedCustomer" (13 characters) plus a two-digit slot, so the text from
 		// position 13 is the slot; with keep 10, AddedCustomer12 parses to 12 and is removed while
 		// AddedCustomer09 stays.
 		derivedClasses.RemoveAll(t =>
-			t != null && t.Assembly == mine && !t.IsAbstract &&
+			t != null && t.Assembly == assembly && !t.IsAbstract &&
 			t.Name.StartsWith("AddedCustomer", StringComparison.Ordinal) && t.Name.Length >= 15 &&
 			int.TryParse(t.Name.Substring(13), out var i) && i >= keep);
 	}

@@ -16,8 +16,8 @@ public sealed class AddNpcsCore : MelonMod
 {
     private static MelonPreferences_Entry<int> _count;
     internal static MelonLogger.Instance Log;
-    private static bool Filter;
-    private static int Skip = -1;
+    private static bool ScanMissing;
+    private static int KeepOverride = -1;
 
     /// <summary>
     /// Falls back to 10 when the setting hasn't been created, and always clamps to 0-30.
@@ -44,7 +44,7 @@ public sealed class AddNpcsCore : MelonMod
             if (add == null)
             {
                 Log.Error("Add NPCs: this S1API version isn't supported (no NPC scan found), so every added customer loads.");
-                Filter = true;  Skip = 0;
+                ScanMissing = true;  KeepOverride = 0;
             }
             else { HarmonyInstance.Patch(add, postfix: new HarmonyMethod(typeof(AddNpcsCore), nameof(DerivedPost))); }
             Log.Msg($"Add NPCs loaded: {Count} new customer{(Count == 1 ? "" : "s")} (change it in Mod Settings or MelonPreferences, 1-30, then restart).");
@@ -58,13 +58,12 @@ public sealed class AddNpcsCore : MelonMod
     {
         // Only our own assembly's scan is trimmed; the lists for other assemblies are left alone.
         if (derivedClasses == null || assembly != typeof(AddNpcsCore).Assembly) return;
-        int keep = Skip >= 0 ? Skip : Count;
-        Assembly mine = typeof(AddNpcsCore).Assembly;
+        int keep = KeepOverride >= 0 ? KeepOverride : Count;
         // With Count 10, AddedCustomer10 to 29 are removed and 00 to 09 stay; the abstract base is
         // never removed.
         derivedClasses.RemoveAll(t =>
         {
-            if (t == null || t.Assembly != mine || t.IsAbstract) return false;
+            if (t == null || t.Assembly != assembly || t.IsAbstract) return false;
             // For "AddedCustomer07", Substring(13) is "07", which parses as slot 7.
             string n = t.Name;
             // "AddedCustomer" is 13 chars, so the slot number (00 .. 29) is what follows it.
