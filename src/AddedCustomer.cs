@@ -68,10 +68,10 @@ public abstract class AddedCustomer : NPC
 		// Walks forward from the next slot, wrapping within the first count slots, and keeps the
 		// first two that share the region and aren't already listed; with count 10 and Index 2 it
 		// checks 3, 4, ..., 9, 0, 1 and skips 2 itself when the walk comes round.
-		for (var i2 = 0; i2 < count && i2 < Roster.All.Length; i2++)
+		for (var offset = 0; offset < count && offset < Roster.All.Length; offset++)
 		{
 			if (local >= 2) break;
-			var idx = (Index + 1 + i2) % Math.Max(1, Math.Min(count, Roster.All.Length));
+			var idx = (Index + 1 + offset) % Math.Max(1, Math.Min(count, Roster.All.Length));
 			if (idx == Index) continue;
 			var o = Roster.All[idx];
 			if (o.Region != n.Region || others.Contains(o.P.Id)) continue;
