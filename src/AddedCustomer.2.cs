@@ -136,8 +136,8 @@ public abstract class AddedCustomer : NPC
         av.Gender = p.Gender; av.Height = p.Height; av.Weight = p.Weight;
         av.SkinColor = p.Skin;
         // The eyelids use the skin colour so they blend with the face.
-        av.LeftEyeLidColor = (Color)p.Skin;
-        av.RightEyeLidColor = (Color)p.Skin;
+        av.LeftEyeLidColor = p.Skin;
+        av.RightEyeLidColor = p.Skin;
         av.EyeBallTint = Color.white;
         av.PupilDilation = 0.7f;
         // Gender above 0.5 gets smaller, thinner brows; 0.5 and below keeps full size.
